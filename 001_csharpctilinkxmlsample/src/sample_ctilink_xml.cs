@@ -225,6 +225,7 @@ namespace csharp_ctilink_xml_sample
 		private TCallData m_CurrentCallData;
 		private string m_MessagePending;
 		private byte[] readBuffer = new byte[READ_BUFFER_SIZE];
+		private int m_Reading;
 
 		[ DescriptionAttribute("Nombre o IP del equipo donde está instalado el servicio cHar CTI Server.") ]
 		public string HostName
@@ -343,7 +344,9 @@ namespace csharp_ctilink_xml_sample
         {
           try
           {
-					  nRet = m_Socket.GetStream().EndRead(ar);
+					  // The read is ended on the stream that began it, which is an earlier socket's
+					  // when the session was opened again.
+					  nRet = ((NetworkStream)ar.AsyncState).EndRead(ar);
           }
           finally
           {
@@ -351,28 +354,19 @@ namespace csharp_ctilink_xml_sample
         }
 				if (nRet > 0)
 				{
-					// Only the first nRet - 1 bytes are decoded, so the final byte of each read
-					// never reaches the parser. The text is decoded as ASCII, so any byte above
-					// 127 turns into '?'.
-					m_data = Encoding.ASCII.GetString(readBuffer, 0, nRet - 1);
+					// All nRet bytes of the read are decoded. The text is decoded as ASCII, so any
+					// byte above 127 turns into '?'.
+					m_data = Encoding.ASCII.GetString(readBuffer, 0, nRet);
 					LineReceive(m_data);
-				}
-
-				lock (m_Socket.GetStream())
-				{
-          try
-          {
-					  // A new read is started after each chunk so that receiving goes on until the
-					  // socket is gone. Errors are swallowed.
-					  m_Socket.GetStream().BeginRead(readBuffer, 0, READ_BUFFER_SIZE, new AsyncCallback(this.StreamReceiver), null);
-          }
-          finally
-          {
-          }
 				}
 			}
 		  }
       catch {}
+      finally
+      {
+        // The chunk is handled, so the timer may start the next read. Errors are swallowed.
+        m_Reading = 0;
+      }
 	  }
  
     /// <summary>
@@ -411,14 +405,18 @@ namespace csharp_ctilink_xml_sample
           if(nIndxCtifunctions > nIndxCtimessage)
           {
             if(nIndxCtimessage < nIndxCtimessageEnd)
+            {
               nxtMessage = m_MessagePending.Substring(nIndxCtimessage,nIndxCtimessageEnd+nSizeCtimessageEnd-nIndxCtimessage);
-            m_MessagePending = m_MessagePending.Substring(nIndxCtimessageEnd+nSizeCtimessageEnd);
+              m_MessagePending = m_MessagePending.Substring(nIndxCtimessageEnd+nSizeCtimessageEnd);
+            }
           }
           else
           {
             if(nIndxCtifunctions < nIndxCtifunctionsEnd)
+            {
               nxtMessage = m_MessagePending.Substring(nIndxCtifunctions,nIndxCtifunctionsEnd+nSizeCtifunctionsEnd-nIndxCtifunctions);
-            m_MessagePending = m_MessagePending.Substring(nIndxCtifunctionsEnd+nSizeCtifunctionsEnd);
+              m_MessagePending = m_MessagePending.Substring(nIndxCtifunctionsEnd+nSizeCtifunctionsEnd);
+            }
           }
         }
         else
@@ -426,14 +424,18 @@ namespace csharp_ctilink_xml_sample
           if(nIndxCtimessage >= 0)
           {
             if(nIndxCtimessage < nIndxCtimessageEnd)
+            {
               nxtMessage = m_MessagePending.Substring(nIndxCtimessage,nIndxCtimessageEnd+nSizeCtimessageEnd-nIndxCtimessage);
-            m_MessagePending = m_MessagePending.Substring(nIndxCtimessageEnd+nSizeCtimessageEnd);
+              m_MessagePending = m_MessagePending.Substring(nIndxCtimessageEnd+nSizeCtimessageEnd);
+            }
           }
           else if(nIndxCtifunctions >= 0)
           {
             if(nIndxCtifunctions < nIndxCtifunctionsEnd)
+            {
               nxtMessage = m_MessagePending.Substring(nIndxCtifunctions,nIndxCtifunctionsEnd+nSizeCtifunctionsEnd-nIndxCtifunctions);
-            m_MessagePending = m_MessagePending.Substring(nIndxCtifunctionsEnd+nSizeCtifunctionsEnd);
+              m_MessagePending = m_MessagePending.Substring(nIndxCtifunctionsEnd+nSizeCtifunctionsEnd);
+            }
           }
         }
       }
@@ -927,13 +929,22 @@ namespace csharp_ctilink_xml_sample
     }
 
     /// <summary>
-    /// Runs every 100 ms while the session is open and starts another BeginRead each time.
-    /// StreamReceiver also starts a new read after each completed one.
+    /// Runs every 100 ms while the session is open and starts a BeginRead when no read is
+    /// outstanding, so that each chunk is handled whole and in the order it arrived.
     /// </summary>
     private void CallBackTimer_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
 	  {
-		  if (m_Socket != null)
-					m_Socket.GetStream().BeginRead(readBuffer, 0, READ_BUFFER_SIZE, new AsyncCallback(this.StreamReceiver), null);
+		  if (m_Socket != null && Interlocked.CompareExchange(ref m_Reading, 1, 0) == 0)
+		  {
+			  try
+			  {
+					m_Socket.GetStream().BeginRead(readBuffer, 0, READ_BUFFER_SIZE, new AsyncCallback(this.StreamReceiver), m_Socket.GetStream());
+			  }
+			  catch
+			  {
+				  m_Reading = 0;
+			  }
+		  }
 	  }
 
     /// <summary>
