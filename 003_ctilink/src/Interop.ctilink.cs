@@ -159,10 +159,62 @@ namespace ctilink
             m_ConnectionPointContainer = (System.Runtime.InteropServices.UCOMIConnectionPointContainer)container;
         }
 
+        /// <summary>
+        /// Unadvises each helper's cookie and releases the connection point, if one is open.
+        /// </summary>
+        private void Cleanup()
+        {
+            System.Threading.Monitor.Enter(this);
+            try
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    foreach (Icti_linkEvents_SinkHelper helper in m_aEventSinkHelpers)
+                        m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(m_ConnectionPoint);
+                }
+            }
+            catch (System.Exception)
+            {
+            }
+            finally
+            {
+                System.Threading.Monitor.Exit(this);
+            }
+        }
+
+        ~Icti_linkEvents_EventProvider()
+        {
+            Cleanup();
+        }
+
         public void Dispose()
         {
-            this.Finalize();
+            Cleanup();
             System.GC.SuppressFinalize(this);
+        }
+    }
+
+    /// <summary>
+    /// One advised sink: calls the delegate it was given when the component raises that event.
+    /// </summary>
+    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
+    internal sealed class Icti_linkEvents_SinkHelper : Icti_linkEvents
+    {
+        public Icti_linkEvents_sessionmessageEventHandler m_sessionmessageDelegate;
+        public Icti_linkEvents_callmessageEventHandler m_callmessageDelegate;
+        public int m_dwCookie;
+
+        public void sessionmessage(int id, int tag)
+        {
+            if (m_sessionmessageDelegate != null)
+                m_sessionmessageDelegate(id, tag);
+        }
+
+        public void callmessage(int callid, int status)
+        {
+            if (m_callmessageDelegate != null)
+                m_callmessageDelegate(callid, status);
         }
     }
 

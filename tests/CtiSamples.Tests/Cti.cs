@@ -8,12 +8,12 @@ using System.Windows.Forms;
 namespace CtiSamples.Tests
 {
 	/// <summary>
-	/// The CTI server stand-in, started once in this process on its own port, and a wait that
+	/// The CTI server stand-in, started once in this process on its default port, and a wait that
 	/// keeps the forms' messages flowing.
 	/// </summary>
 	public static class Cti
 	{
-		public const int Port = 10902;
+		public const int Port = 10002;
 		private static Thread s_Server;
 
 		public static void StartServer()

@@ -25,7 +25,6 @@ namespace CtiSamples.Tests
 			Cti.StartServer();
 			SampleForm f = new SampleForm();
 			f.Show();
-			f.edt_session_port.Text = Cti.Port.ToString();
 			f.btn_open_session.PerformClick();
 			foreach (string line in p_Lines)
 			{
