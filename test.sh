@@ -12,7 +12,7 @@ if [ -z "${DISPLAY:-}" ]; then
 fi
 out=$(mktemp)
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
-mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/*/bin/Debug/net48/*.Tests.dll -parallel none -noshadow | tee "$out"
+mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" tests/*/bin/Debug/net48/*.Tests.dll -parallel none -noappdomain | tee "$out"
 rc=${PIPESTATUS[0]}
 # The closing line in the plain form: N passed, N failed, N skipped.
 sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' "$out" |

@@ -68,6 +68,8 @@ namespace CtiSamples.Tests
 				Assert.Equal("= CTIR_LINEOCUPPIED (-11)", g.lb_open_line.Text);
 				f.btn_close_session.PerformClick();
 				Assert.Equal(OK, f.lb_close_session.Text);
+				// Close session doesn't wait for the server's reply.
+				Thread.Sleep(500);
 				g.btn_open_line.PerformClick();
 				Assert.Equal(OK, g.lb_open_line.Text);
 			}
