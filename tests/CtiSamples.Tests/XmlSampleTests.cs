@@ -4,6 +4,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Xml;
 using Xunit;
@@ -97,7 +98,11 @@ namespace CtiSamples.Tests
 			{
 				Call(f, "205", "202");
 				Assert.Equal(2, f.pCallid.Items.Count);
-				Assert.Contains("status\t\t: CTI_CS_OFFERING (9)", f.Log.Text);
+				// NEWCALL and PROGRESS of the caller's leg, then NEWCALL and OFFERING of the called one.
+				string statuses = "";
+				foreach (Match m in Regex.Matches(f.Log.Text, @"status\t\t: \w+ \((\d)\)"))
+					statuses += m.Groups[1].Value;
+				Assert.Equal("1319", statuses);
 				Assert.Contains("called_name\t: Reception", f.Log.Text);
 				Call(f, "205", "600100");
 				Assert.Equal(3, f.pCallid.Items.Count);
