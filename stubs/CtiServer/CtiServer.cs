@@ -133,7 +133,6 @@ namespace CtiServer
 			}
 		}
 
-		[STAThread]
 		public static void Main(string[] args)
 		{
 			int port = args.Length > 0 ? Convert.ToInt32(args[0]) : 10002;
@@ -156,7 +155,7 @@ namespace CtiServer
 		/// </summary>
 		public void Serve(TSession p_Session)
 		{
-			StringBuilder pending = new StringBuilder();
+			string pending = "";
 			char[] buffer = new char[4096];
 			try
 			{
@@ -164,18 +163,16 @@ namespace CtiServer
 				int n;
 				while ((n = reader.Read(buffer, 0, buffer.Length)) > 0)
 				{
-					pending.Append(buffer, 0, n);
-					string text = pending.ToString();
+					pending += new string(buffer, 0, n);
 					int end;
-					while ((end = text.IndexOf("</ctifunctions>")) >= 0)
+					while ((end = pending.IndexOf("</ctifunctions>")) >= 0)
 					{
 						end += "</ctifunctions>".Length;
-						int start = text.IndexOf("<ctifunctions>");
+						int start = pending.IndexOf("<ctifunctions>");
 						if (start >= 0 && start < end)
-							Request(p_Session, text.Substring(start, end - start));
-						text = text.Substring(end);
+							Request(p_Session, pending.Substring(start, end - start));
+						pending = pending.Substring(end);
 					}
-					pending = new StringBuilder(text);
 				}
 			}
 			catch
