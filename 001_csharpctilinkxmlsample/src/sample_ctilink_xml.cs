@@ -311,6 +311,8 @@ namespace csharp_ctilink_xml_sample
 
 		private void SendData(string Data)
 		{
+			// Only a reply sets the result, so a request answered by none returns CTIR_NORESPONSE.
+			this.m_CurrentResult = CTIR_NORESPONSE;
 			if (this.m_Socket != null)
 			{
 				StreamWriter writer;
@@ -569,8 +571,8 @@ namespace csharp_ctilink_xml_sample
 		    SendData(Message);
 
         // Polls every 100 ms, up to 50 times, so it waits about 5 seconds for a reply with this
-        // function's id. If none arrives, m_CurrentResult still holds whatever was stored last,
-        // which starts out as CTIR_NORESPONSE.
+        // function's id. If none arrives, m_CurrentResult still holds CTIR_NORESPONSE, which
+        // SendData set.
         for(int nCount = 0; (m_CurrentId.ToString() != OPEN_SESSION_ID) && (nCount < 50); nCount++)
             Thread.Sleep(100);
   

@@ -73,6 +73,9 @@ namespace CtiSamples.Tests
 				Thread.Sleep(500);
 				g.btn_open_line.PerformClick();
 				Assert.Equal(OK, g.lb_open_line.Text);
+				// With the session closed no reply comes, and no earlier result is shown.
+				f.btn_open_line.PerformClick();
+				Assert.Equal("= CTIR_NORESPONSE (-100)", f.lb_open_line.Text);
 			}
 		}
 
