@@ -224,6 +224,7 @@ namespace csharp_ctilink_xml_sample
 		private int m_CurrentResult;
 		private TCallData m_CurrentCallData;
 		private string m_MessagePending;
+		private object m_PendingLock = new object();
 		private byte[] readBuffer = new byte[READ_BUFFER_SIZE];
 		private int m_Reading;
 
@@ -298,6 +299,16 @@ namespace csharp_ctilink_xml_sample
 
 		protected override void Dispose(bool disposing)
 		{
+			// The timer and the connection of an open session are released with the component.
+			if (disposing)
+			{
+				this.CallBackTimer.Dispose();
+				if (m_Socket != null)
+				{
+					m_Socket.Close();
+					m_Socket = null;
+				}
+			}
 			base.Dispose(disposing);
 		}
 
@@ -383,9 +394,9 @@ namespace csharp_ctilink_xml_sample
     {
       string nxtMessage = "";
  
-      // The lock is taken on the current string instance, and that instance is replaced inside the
+      // The lock is taken on an object of its own, as the pending string is replaced inside the
       // block.
-      lock (m_MessagePending)
+      lock (m_PendingLock)
 	  {
         m_MessagePending = m_MessagePending + p_Data;
         // The caller's string is emptied so that the next call from the LineReceive loop only
@@ -529,12 +540,14 @@ namespace csharp_ctilink_xml_sample
 					          m_CallData.setData(m_msgtype);
 					          // MessageCallData is raised on the socket callback thread, not the
 					          // UI thread, so Windows Forms handlers must marshal back to the UI
-					          // thread themselves. If no handler is attached the event is null;
-					          // the resulting exception is then swallowed by the outer catch.
-					          lock (MessageCallData)
-					          {
-						          MessageCallData(m_CallData);
-					          }
+					          // thread themselves. If no handler is attached the message is passed
+					          // over and the loop goes on.
+					          TMessageCallData m_Handler = MessageCallData;
+					          if (m_Handler != null)
+					            lock (m_Handler)
+					            {
+						            m_Handler(m_CallData);
+					            }
                   }
                 }
               }

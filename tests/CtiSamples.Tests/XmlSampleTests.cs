@@ -316,13 +316,14 @@ namespace CtiSamples.Tests
 
 		/// <summary>
 		/// A reply to open session that arrives split, behind a push, or in one piece with a push,
-		/// is still read, and so is the push.
+		/// is still read, and so is the push; with no handler attached the push is passed over.
 		/// </summary>
 		[Theory]
-		[InlineData("<ctifunctions><return><id>1</id>", "<result>0</result></return></ctifunctions>")]
-		[InlineData(PUSH + REPLY)]
-		[InlineData(PUSH, REPLY)]
-		public void RepliesAndPushesAreFramedAcrossReads(params string[] p_Writes)
+		[InlineData(true, "<ctifunctions><return><id>1</id>", "<result>0</result></return></ctifunctions>")]
+		[InlineData(true, PUSH + REPLY)]
+		[InlineData(true, PUSH, REPLY)]
+		[InlineData(false, PUSH + REPLY)]
+		public void RepliesAndPushesAreFramedAcrossReads(bool p_Handler, params string[] p_Writes)
 		{
 			TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
 			listener.Start();
@@ -344,9 +345,10 @@ namespace CtiSamples.Tests
 			ctilink_xml link = new ctilink_xml();
 			link.PortNumber = ((IPEndPoint)listener.LocalEndpoint).Port;
 			List<TCallData> pushed = new List<TCallData>();
-			link.MessageCallData += new TMessageCallData(c => pushed.Add(c));
+			if (p_Handler)
+				link.MessageCallData += new TMessageCallData(c => pushed.Add(c));
 			Assert.Equal(0, link.openSession());
-			Assert.Equal(p_Writes[0].StartsWith(PUSH) ? 1 : 0, pushed.Count);
+			Assert.Equal(p_Handler && p_Writes[0].StartsWith(PUSH) ? 1 : 0, pushed.Count);
 			link.closeSession();
 			server.Join();
 			listener.Stop();
