@@ -65,7 +65,9 @@ namespace ctilink
             {
                 int index, count;
                 Icti_linkEvents_SinkHelper helper;
-                count = m_aEventSinkHelpers.Count;
+                // The list is null before the first subscription and after the last removal, so
+                // there is nothing to remove then.
+                count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (index = 0; index < count; index++)
                 {
                     helper = (Icti_linkEvents_SinkHelper)(m_aEventSinkHelpers[index]);
@@ -123,7 +125,7 @@ namespace ctilink
             {
                 int index, count;
                 Icti_linkEvents_SinkHelper helper;
-                count = m_aEventSinkHelpers.Count;
+                count = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (index = 0; index < count; index++)
                 {
                     helper = (Icti_linkEvents_SinkHelper)(m_aEventSinkHelpers[index]);
