@@ -22,12 +22,10 @@ namespace ctilink
         /// </summary>
         private void Init()
         {
-            System.Runtime.InteropServices.UCOMIConnectionPoint pCP = null;
-            System.Guid g3A7BDB5B_F266_9442_B9DB_C35B74024F8E = new System.Guid(new byte[] { 
+            System.Guid eventsInterfaceId = new System.Guid(new byte[] { 
                     0x3b, 0xa7, 0xdb, 0x5a, 0xf2, 0x66, 0x94, 0x43, 0xb9, 0xdb, 
                     0xc3, 0x5b, 0x74, 0x02, 0x4f, 0x8e });
-            m_ConnectionPointContainer.FindConnectionPoint(ref g3A7BDB5B_F266_9442_B9DB_C35B74024F8E, out pCP);
-            m_ConnectionPoint = (System.Runtime.InteropServices.UCOMIConnectionPoint)pCP;
+            m_ConnectionPointContainer.FindConnectionPoint(ref eventsInterfaceId, out m_ConnectionPoint);
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
