@@ -47,7 +47,7 @@ namespace ctilink
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0xdb)]
         public virtual extern int line_calldata([In, MarshalAs(UnmanagedType.BStr)] string line, [In] int order, out int id, out int calltype, out int status, out int duration, [MarshalAs(UnmanagedType.BStr)] out string caller, [MarshalAs(UnmanagedType.BStr)] out string called);
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(220)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0xdc)]
         public virtual extern int call_data([In] int id, out int calltype, out int status, out int duration, [MarshalAs(UnmanagedType.BStr)] out string line, [MarshalAs(UnmanagedType.BStr)] out string caller, [MarshalAs(UnmanagedType.BStr)] out string called);
         /// <summary>
         /// Reports one call for the whole session through out parameters, unlike line_calldata,
@@ -71,7 +71,7 @@ namespace ctilink
         [DispId(0xe5), MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern string call_called_id([In] int callid);
         [return: MarshalAs(UnmanagedType.BStr)]
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(230)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0xe6)]
         public virtual extern string call_called_name([In] int callid);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0xe7)]
         [return: MarshalAs(UnmanagedType.BStr)]
@@ -130,7 +130,7 @@ namespace ctilink
         int call_drop([In] int callid);
         [DispId(0xdb)]
         int line_calldata([In, MarshalAs(UnmanagedType.BStr)] string line, [In] int order, out int id, out int calltype, out int status, out int duration, [MarshalAs(UnmanagedType.BStr)] out string caller, [MarshalAs(UnmanagedType.BStr)] out string called);
-        [DispId(220)]
+        [DispId(0xdc)]
         int call_data([In] int id, out int calltype, out int status, out int duration, [MarshalAs(UnmanagedType.BStr)] out string line, [MarshalAs(UnmanagedType.BStr)] out string caller, [MarshalAs(UnmanagedType.BStr)] out string called);
         [DispId(0xdd)]
         int session_calldata(out int id, out int calltype, out int status, out int duration, [MarshalAs(UnmanagedType.BStr)] out string line, [MarshalAs(UnmanagedType.BStr)] out string caller, [MarshalAs(UnmanagedType.BStr)] out string called);
@@ -150,7 +150,7 @@ namespace ctilink
         [DispId(0xe5)]
         string call_called_id([In] int callid);
         [return: MarshalAs(UnmanagedType.BStr)]
-        [DispId(230)]
+        [DispId(0xe6)]
         string call_called_name([In] int callid);
         [DispId(0xe7)]
         [return: MarshalAs(UnmanagedType.BStr)]
