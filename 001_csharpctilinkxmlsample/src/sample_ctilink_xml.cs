@@ -569,8 +569,8 @@ namespace csharp_ctilink_xml_sample
         // use.
         if (m_Socket != null)
         {
-					((NetworkStream)m_Socket.GetStream()).Flush();
-					((NetworkStream)m_Socket.GetStream()).Close();
+					m_Socket.GetStream().Flush();
+					m_Socket.GetStream().Close();
 					m_Socket.Close();
 					m_Socket = null;
         }
@@ -613,8 +613,8 @@ namespace csharp_ctilink_xml_sample
 
         if (m_Socket != null)
         {
-					((NetworkStream)m_Socket.GetStream()).Flush();
-					((NetworkStream)m_Socket.GetStream()).Close();
+					m_Socket.GetStream().Flush();
+					m_Socket.GetStream().Close();
 					m_Socket.Close();
 					m_Socket = null;
         }
