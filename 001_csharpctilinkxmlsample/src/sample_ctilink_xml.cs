@@ -348,7 +348,6 @@ namespace csharp_ctilink_xml_sample
 	  private void StreamReceiver(IAsyncResult ar)
 	  {
 		  int nRet;
-		  string m_data = "";
       try
       {
         if (m_Socket != null)
@@ -369,8 +368,7 @@ namespace csharp_ctilink_xml_sample
 				{
 					// All nRet bytes of the read are decoded. The text is decoded as ASCII, so any
 					// byte above 127 turns into '?'.
-					m_data = Encoding.ASCII.GetString(readBuffer, 0, nRet);
-					LineReceive(m_data);
+					LineReceive(Encoding.ASCII.GetString(readBuffer, 0, nRet));
 				}
 			}
 		  }
@@ -471,82 +469,82 @@ namespace csharp_ctilink_xml_sample
           nxtMessage = getNextMessage(ref p_Data);
           if(nxtMessage != "")
           {
-            XmlDocument m_doc = new XmlDocument();
+            XmlDocument doc = new XmlDocument();
             // With no resolver set, external entities and DTDs named in the server's XML are not
             // fetched.
-            m_doc.XmlResolver = null;
-            m_doc.InnerXml = nxtMessage;
+            doc.XmlResolver = null;
+            doc.InnerXml = nxtMessage;
 
-            XmlElement  m_root = m_doc.DocumentElement;
-            if(m_root.Name == "ctifunctions" && m_root.HasChildNodes)
+            XmlElement  root = doc.DocumentElement;
+            if(root.Name == "ctifunctions" && root.HasChildNodes)
 		        {
-              XmlNode m_node = m_root.FirstChild;
+              XmlNode node = root.FirstChild;
               // The children of <return> are read by position: id, then result, then calldata.
-              if(m_node != null && m_node.Name == "return" && m_node.HasChildNodes)
+              if(node != null && node.Name == "return" && node.HasChildNodes)
               {
-                XmlNode m_res = m_node.FirstChild;
-                if(m_res != null && m_res.Name == "id")
+                XmlNode res = node.FirstChild;
+                if(res != null && res.Name == "id")
                 {
                   try
                   {
-					          if(m_res.InnerText != null && m_res.InnerText != "")
-					            m_CurrentId = Convert.ToInt32(m_res.InnerText);
+					          if(res.InnerText != null && res.InnerText != "")
+					            m_CurrentId = Convert.ToInt32(res.InnerText);
                   }
                   catch {}
                 }
-                m_res = m_res.NextSibling;
-                if(m_res != null && m_res.Name == "result")
+                res = res.NextSibling;
+                if(res != null && res.Name == "result")
                 {
                   try
                   {
-					          if(m_res.InnerText != null && m_res.InnerText != "")
-					            m_CurrentResult = Convert.ToInt32(m_res.InnerText);
+					          if(res.InnerText != null && res.InnerText != "")
+					            m_CurrentResult = Convert.ToInt32(res.InnerText);
                   }
                   catch {}
                 }
-                m_res = m_res.NextSibling;
+                res = res.NextSibling;
                 // The server's reply carries at least 11 calldata children, and setData reads them
                 // by position. A line value of 0 is treated as "no call", so m_CurrentCallData is
                 // left untouched in that case.
-                if(m_res != null && m_res.Name == "calldata" && m_res.HasChildNodes && m_res.ChildNodes.Count >= 11)
+                if(res != null && res.Name == "calldata" && res.HasChildNodes && res.ChildNodes.Count >= 11)
                 {
 					        int nCallLine = 0;
                   try
                   {
-					          if(m_res.ChildNodes[0].InnerText != null && m_res.ChildNodes[0].InnerText != "")
-					            nCallLine = Convert.ToInt32(m_res.ChildNodes[0].InnerText);
+					          if(res.ChildNodes[0].InnerText != null && res.ChildNodes[0].InnerText != "")
+					            nCallLine = Convert.ToInt32(res.ChildNodes[0].InnerText);
                   }
                   catch {}
 					        if(nCallLine != 0)
 					        {
                     m_CurrentCallData = new TCallData();
-						        m_CurrentCallData.setData(m_res);
+						        m_CurrentCallData.setData(res);
 					        }
                 }
               }
             }
-            else if(m_root.Name == "ctimessage" && m_root.HasChildNodes)
+            else if(root.Name == "ctimessage" && root.HasChildNodes)
             {
-              XmlNode m_node = m_root.FirstChild;
-              if(m_node != null && m_node.Name == "message" && m_node.HasChildNodes)
+              XmlNode node = root.FirstChild;
+              if(node != null && node.Name == "message" && node.HasChildNodes)
               {
-                XmlNode m_msgtype = m_node.FirstChild;
-                if(m_msgtype != null && m_msgtype.Name == "msgtype" && m_msgtype.InnerText == MSGTYPE_CALLDATA)
+                XmlNode msgtype = node.FirstChild;
+                if(msgtype != null && msgtype.Name == "msgtype" && msgtype.InnerText == MSGTYPE_CALLDATA)
                 {
-                  m_msgtype = m_msgtype.NextSibling;
-                  if(m_msgtype != null && m_msgtype.Name == "calldata" && m_msgtype.HasChildNodes && m_msgtype.ChildNodes.Count >= 11)
+                  msgtype = msgtype.NextSibling;
+                  if(msgtype != null && msgtype.Name == "calldata" && msgtype.HasChildNodes && msgtype.ChildNodes.Count >= 11)
                   {
-                    TCallData m_CallData = new TCallData();
-					          m_CallData.setData(m_msgtype);
+                    TCallData callData = new TCallData();
+					          callData.setData(msgtype);
 					          // MessageCallData is raised on the socket callback thread, not the
 					          // UI thread, so Windows Forms handlers must marshal back to the UI
 					          // thread themselves. If no handler is attached the message is passed
 					          // over and the loop goes on.
-					          TMessageCallData m_Handler = MessageCallData;
-					          if (m_Handler != null)
-					            lock (m_Handler)
+					          TMessageCallData handler = MessageCallData;
+					          if (handler != null)
+					            lock (handler)
 					            {
-						            m_Handler(m_CallData);
+						            handler(callData);
 					            }
                   }
                 }
