@@ -347,7 +347,7 @@ namespace CtiSamples.Tests
 			List<TCallData> pushed = new List<TCallData>();
 			if (p_Handler)
 				link.MessageCallData += new TMessageCallData(c => pushed.Add(c));
-			Assert.Equal(0, link.openSession());
+			Assert.Equal(ctilink_xml.CTIR_OK, link.openSession());
 			Assert.Equal(p_Handler && p_Writes[0].StartsWith(PUSH) ? 1 : 0, pushed.Count);
 			link.closeSession();
 			server.Join();
